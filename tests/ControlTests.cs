@@ -17,9 +17,8 @@ namespace LX_NanoRadio.Tests
                 bar.Value = 80;
                 bar.Maximum = 50;
                 Assert.Equal(50, bar.Value);
+                bar.Value = 10;
                 bar.Minimum = 20;
-                bar.Value = 20;
-                bar.Minimum = -10;
                 Assert.Equal(20, bar.Value);
             }
         }

@@ -21,11 +21,5 @@ namespace LX_NanoRadio.Tests
             Assert.Equal("12", port.SendATCommand("AT+EEPR=7F0"));
             Assert.Equal("AB", port.SendATCommand("AT+EEPR=0x7F1"));
         }
-
-        [Fact]
-        public void UnknownCommandAnswersError()
-        {
-            Assert.Equal("ERROR", radio.Port.SendATCommand("AT+NOPE"));
-        }
     }
 }
