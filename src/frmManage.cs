@@ -47,17 +47,26 @@ namespace LX_NanoRadio
 
         private void btnConsole_Click(object sender, EventArgs e)
         {
-            new frmConsole().ShowDialog(this);
+            using (var form = new frmConsole())
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void btnCustomFreq_Click(object sender, EventArgs e)
         {
-            new frmCustomFreq().ShowDialog(this);
+            using (var form = new frmCustomFreq())
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void btnFreqManage_Click(object sender, EventArgs e)
         {
-            new frmFreqManage().ShowDialog(this);
+            using (var form = new frmFreqManage())
+            {
+                form.ShowDialog(this);
+            }
         }
     }
 }
