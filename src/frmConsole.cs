@@ -70,9 +70,10 @@ namespace LX_NanoRadio
             // path, so both methods must use the same name.
             File.WriteAllText(path, Resources.guide);
             Util.OpenURL(path);
+            AppDomain.CurrentDomain.ProcessExit -= OnProcessExit;
             AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
         }
-        private void OnProcessExit(object sender, EventArgs e)
+        private static void OnProcessExit(object sender, EventArgs e)
         {
             string path = Path.Combine(Path.GetTempPath(), "help.html");
             if (File.Exists(path))

@@ -43,7 +43,7 @@ namespace LX_NanoRadio
             this.Invoke((Action)(() =>
             {
                 this.Cursor = Cursors.WaitCursor;
-                dgvFreq.Enabled = false;
+                dgvFreq.Enabled = btnSave.Enabled = false;
             }));
 
             // 循环读取
@@ -76,7 +76,7 @@ namespace LX_NanoRadio
                     dgvFreq.Rows[index].Cells[1].Value = item;
                 }
                 this.Cursor = Cursors.Default;
-                dgvFreq.Enabled = true;
+                dgvFreq.Enabled = btnSave.Enabled = true;
             }));
         }
 
@@ -359,9 +359,9 @@ namespace LX_NanoRadio
             List<double> freqs = new List<double>();
             foreach (DataGridViewRow item in dgvFreq.Rows)
             {
-                // Rows whose frequency cell was never filled are skipped, so the count written can
-                // be lower than the row count.
-                if (item.Cells[1].Value != null)
+                // Rows whose frequency cell was never filled, or was cleared (DBNull), are skipped,
+                // so the count written can be lower than the row count.
+                if (!string.IsNullOrEmpty(item.Cells[1].Value?.ToString()))
                 {
                     freqs.Add(double.Parse(item.Cells[1].Value.ToString()));
                 }
@@ -369,7 +369,7 @@ namespace LX_NanoRadio
 
             // 页面
             this.Cursor = Cursors.WaitCursor;
-            dgvFreq.Enabled = false;
+            dgvFreq.Enabled = btnSave.Enabled = false;
 
             Task.Run(() =>
             {
@@ -556,6 +556,7 @@ namespace LX_NanoRadio
             // 
             // btnMoveDown
             // 
+            this.btnMoveDown.Enabled = false;
             this.btnMoveDown.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.btnMoveDown.Image = global::LX_NanoRadio.Properties.Resources.down;
             this.btnMoveDown.Location = new System.Drawing.Point(331, 805);
@@ -568,6 +569,7 @@ namespace LX_NanoRadio
             // 
             // btnMoveUp
             // 
+            this.btnMoveUp.Enabled = false;
             this.btnMoveUp.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.btnMoveUp.Image = global::LX_NanoRadio.Properties.Resources.up;
             this.btnMoveUp.Location = new System.Drawing.Point(287, 805);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -173,12 +174,44 @@ namespace LX_NanoRadio.Tests
             DataGridView grid = null;
             using (var boxes = new MessageBoxCloser())
             {
+                // 读取中点击保存无效：读取停在串口锁上时点击
+                var sendLock = Field<object>(radio.Port, "sendLock");
+                int erased = radio.Printed.Count(l => l.StartsWith("AT+EEPE"));
+                bool saveEnabled = true;
+                using (var form = new frmFreqManage())
+                {
+                    grid = Field<DataGridView>(form, "dgvFreq");
+                    Monitor.Enter(sendLock);
+                    RadioFixture.ShowDialog(form, (() => !grid.Enabled, () =>
+                    {
+                        try
+                        {
+                            var save = Field<Button>(form, "btnSave");
+                            saveEnabled = save.Enabled;
+                            save.PerformClick();
+                        }
+                        finally
+                        {
+                            Monitor.Exit(sendLock);
+                        }
+                    }), (() => grid.Enabled && grid.Rows.Count == 2, () => { }));
+                }
+                Assert.False(saveEnabled);
+                Assert.Equal(erased, radio.Printed.Count(l => l.StartsWith("AT+EEPE")));
+
                 ShowList(2, (form, g) =>
                 {
                     grid = g;
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToArray();
                     Field<Button>(form, "btnAdd").PerformClick();
+                    Field<Button>(form, "btnAdd").PerformClick();
                     grid.Rows[2].Cells[1].Value = "50.125";
+                    // 输入后又清空的行不写入
+                    grid.CurrentCell = grid.Rows[3].Cells[1];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "145";
+                    grid.EditingControl.Text = "";
+                    grid.EndEdit();
                     grid.Rows[0].Cells[1].Value = "433";
                     Field<Button>(form, "btnSave").PerformClick();
                 },
@@ -266,6 +299,8 @@ namespace LX_NanoRadio.Tests
                 ShowList(0, (form, g) =>
                 {
                     grid = g;
+                    // 空列表时无行可移动
+                    Field<Button>(form, "btnMoveUp").PerformClick();
                     var add = Field<Button>(form, "btnAdd");
                     add.PerformClick();
                     grid.CurrentCell = grid.Rows[0].Cells[1];
