@@ -176,6 +176,7 @@ namespace LX_NanoRadio.Tests
             {
                 // 读取中点击保存无效：读取停在串口锁上时点击
                 var sendLock = Field<object>(radio.Port, "sendLock");
+                RadioFixture.Wait(() => radio.Printed.Last().StartsWith("AT+SETW=07,09"));
                 int erased = radio.Printed.Count(l => l.StartsWith("AT+EEPE"));
                 bool saveEnabled = true;
                 using (var form = new frmFreqManage())
