@@ -49,21 +49,21 @@ namespace LX_NanoRadio
             // 循环读取
             int start = 1024;
             List<string> freqs = new List<string>();
-            string i, p, r, s = null;
+            string wholeHigh, wholeLow, fractionHigh, fractionLow;
             while (true)
             {
                 // Each entry is four consecutive bytes returned as hex text. A record whose four
                 // bytes are all FF marks the end of the list.
-                i = serialPortManager.SendATCommand("AT+EEPR=" + start.ToString("X"));
-                p = serialPortManager.SendATCommand("AT+EEPR=" + (start + 1).ToString("X"));
-                r = serialPortManager.SendATCommand("AT+EEPR=" + (start + 2).ToString("X"));
-                s = serialPortManager.SendATCommand("AT+EEPR=" + (start + 3).ToString("X"));
+                wholeHigh = serialPortManager.SendATCommand("AT+EEPR=" + start.ToString("X"));
+                wholeLow = serialPortManager.SendATCommand("AT+EEPR=" + (start + 1).ToString("X"));
+                fractionHigh = serialPortManager.SendATCommand("AT+EEPR=" + (start + 2).ToString("X"));
+                fractionLow = serialPortManager.SendATCommand("AT+EEPR=" + (start + 3).ToString("X"));
                 // 读完
-                if (i == "FF" && p == "FF" && r == "FF" && s == "FF")
+                if (wholeHigh == "FF" && wholeLow == "FF" && fractionHigh == "FF" && fractionLow == "FF")
                 {
                     break;
                 }
-                string freq = Util.GetFreqFromIntParts(Convert.ToInt32(i, 16), Convert.ToInt32(p, 16), Convert.ToInt32(r, 16), Convert.ToInt32(s, 16)).ToString("F4");
+                string freq = Util.GetFreqFromIntParts(Convert.ToInt32(wholeHigh, 16), Convert.ToInt32(wholeLow, 16), Convert.ToInt32(fractionHigh, 16), Convert.ToInt32(fractionLow, 16)).ToString("F4");
                 freqs.Add(freq);
                 start += 4;
             }
