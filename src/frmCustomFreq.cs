@@ -26,7 +26,7 @@ namespace LX_NanoRadio
             {
                 error = "请输入数字";
             }
-            else if (!FrequencyManager.IsValidFreq(double.Parse(text)))
+            else if (!FrequencyManager.IsValidFreq(freq))
             {
                 error = "频率不在可用频段内，支持频段如下\n" + FrequencyManager.GetInfo();
             }
@@ -42,9 +42,8 @@ namespace LX_NanoRadio
             }
             else
             {
-                double number = double.Parse(txtFreq.Text);
-                var freqTextSetting = Util.GetIntPartsFromFreq(number);
-                var freqBKSetting = Util.FreqToBKSetting(number);
+                var freqTextSetting = Util.GetIntPartsFromFreq(freq);
+                var freqBKSetting = Util.FreqToBKSetting(freq);
 
                 // The send runs off the UI thread and its reply is discarded, so the form closes
                 // without waiting for the device.

@@ -173,14 +173,14 @@ namespace LX_NanoRadio
             if (e.ColumnIndex == 1)
             {
                 string errMsg;
-                if (!double.TryParse(e.FormattedValue.ToString(), out _))
+                if (!double.TryParse(e.FormattedValue.ToString(), out double freq))
                 {
                     errMsg = "请输入数字";
                     // Cancelling keeps the editor open until the value parses and lies in a
                     // supported band. Empty values and the new row are not checked.
                     e.Cancel = true;
                 }
-                else if (!FrequencyManager.IsValidFreq(double.Parse(e.FormattedValue.ToString())))
+                else if (!FrequencyManager.IsValidFreq(freq))
                 {
                     errMsg = "频率不在可用频段内，支持频段: \n" + FrequencyManager.GetInfo();
                     e.Cancel = true;
