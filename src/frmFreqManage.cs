@@ -148,7 +148,7 @@ namespace LX_NanoRadio
             dgvFreq.Rows[e.RowIndex].Cells[0].Value = e.RowIndex;
         }
 
-        // 移动到筛号时自动调到频率
+        // 移动到频道号时自动跳到频率
         private void dgvFreq_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)
@@ -373,7 +373,7 @@ namespace LX_NanoRadio
 
             Task.Run(() =>
             {
-                // 写入内长频点
+                // 写入内置频点
                 serialPortManager.SendATCommand("AT+EEPE=0x0000"); // 写三次
                 serialPortManager.SendATCommand("AT+EEPE=0x0200");
                 serialPortManager.SendATCommand("AT+EEPE=0x0400");
