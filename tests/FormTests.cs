@@ -9,7 +9,7 @@ using Xunit;
 namespace LX_NanoRadio.Tests
 {
     /// <summary>
-    /// The jobs, through the program's forms, with stubs/radio.py as the device.
+    /// Each feature, through the program's forms, with stubs/radio.py as the device.
     /// </summary>
     [Collection("radio")]
     public class FormTests
